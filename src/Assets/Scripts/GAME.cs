@@ -84,7 +84,7 @@ public class GAME : MonoBehaviour {
 			}			
 			for(int i=0; i<dlugosc_hasla; i++)
 			{			
-				if(litery_hasla[i].GetComponentInChildren<Text>().text=="_")
+				if(litery_hasla[pozycja_startowa + i].GetComponentInChildren<Text>().text=="_")
 				{
 					ilebonusu += 1000;
 				}
@@ -319,6 +319,7 @@ public class GAME : MonoBehaviour {
 							Invoke("animacja_info",2);				
 						}
 					}
+					break; //litera odkryta na wszystkich polach - placimy raz za kazde trafienie
 				}
 		}
 		klawka=true;
@@ -428,6 +429,7 @@ public class GAME : MonoBehaviour {
 							Invoke("animacja_info",2);				
 						}
 					}
+					break; //litera odkryta na wszystkich polach - placimy raz za kazde trafienie
 				}
 		}
 		klawka = true;
@@ -578,6 +580,7 @@ public class reklamy: MonoBehaviour
 	void Start ()
 	{
         this.RequestInterstitial();
+        this.RequestBanner();
 	}
 
    public void usunBanner()
