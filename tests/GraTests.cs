@@ -27,6 +27,7 @@ public class GraTests
 
 	static GAME Graj(bool eng = false)
 	{
+		PlayerPrefs.SetInt("rekord", 0);
 		Start();
 		Klik(eng ? new[] { "ENGLISH", "PLAY" } : new[] { "GRAJ" });
 		return (GAME)Object.FindObjectOfType(typeof(GAME));
@@ -198,6 +199,9 @@ public class GraTests
 		Klik(c);
 		Zakrec(6);
 		Assert.Contains("ZAROBEK:" + (500 * Ile(g, c) - 300), Klik(v));
+		string w = "AEIOUY".First(x => g.element.text.Contains(x)).ToString();
+		Zakrec(17); //250 z drugiej polowy kola
+		Assert.Contains("ZAROBEK:" + (500 * Ile(g, c) - 600 + 250 * Ile(g, w)), Klik(w));
 	}
 
 	[Fact]
@@ -261,6 +265,11 @@ public class GraTests
 		string ekran = Klik("OK", "ZAPISZ");
 		Assert.Equal("MENU", Application.loadedLevelName);
 		Assert.Contains("REKORD:" + 1000 * Litery(g), ekran);
+		g = Graj();
+		PlayerPrefs.SetInt("rekord", 20000);
+		Klik("HASLO");
+		Wpisz(g.element.text);
+		Assert.Contains("REKORD:20000", Klik("OK", "ZAPISZ")); //nizszy wynik nie nadpisuje rekordu
 	}
 
 	[Fact]

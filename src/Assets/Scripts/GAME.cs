@@ -64,7 +64,10 @@ public class GAME : MonoBehaviour {
 	public Button[] przyciski_klawiatury; //tablica zawierajaca referecje do przyckjsow na ekranie
     public void zapisz_wynik()
     {
-		PlayerPrefs.SetInt("rekord",(gracz.kasa));	//UTWORZENIE ZMIENNEJ (TOWARZYSZY FUNKCJI LOCAL STORAGE)
+		if(gracz.kasa > PlayerPrefs.GetInt("rekord")) //rekord tylko wyzszy
+		{
+			PlayerPrefs.SetInt("rekord",(gracz.kasa));	//UTWORZENIE ZMIENNEJ (TOWARZYSZY FUNKCJI LOCAL STORAGE)
+		}
         if (Application.loadedLevelName=="GAME") {
 			Application.LoadLevel("MENU");//ZMIANA POZIOMU
 		}
@@ -379,18 +382,18 @@ public class GAME : MonoBehaviour {
 								gracz.dodaj(100,"kasa");
 								informacja_txt.text = "+100";
 							}
-							if(losowa==7)
+							if(losowa==7 || losowa==21)
 							{
 								gracz.dodaj(150,"kasa");
 								informacja_txt.text = "+150";
 								Invoke("animacja_info",3);
 							}
-							if(losowa==8)
+							if(losowa==8 || losowa==20)
 							{
 								gracz.dodaj(200,"kasa");
 								informacja_txt.text = "+200";
 							}
-							if(losowa==9)
+							if(losowa==9 || losowa==19)
 							{
 								gracz.dodaj(500,"kasa");
 								informacja_txt.text = "+500";
@@ -400,17 +403,17 @@ public class GAME : MonoBehaviour {
 								gracz.dodaj(1500,"kasa");
 								informacja_txt.text = "+1500";
 							}
-							if(losowa==12)
+							if(losowa==12 || losowa==18)
 							{
 								gracz.dodaj(600,"kasa");
 								informacja_txt.text = "+600";
 							}
-							if(losowa==13)
+							if(losowa==13 || losowa==17)
 							{
 								gracz.dodaj(250,"kasa");
 								informacja_txt.text = "+250";
 							}
-							if(losowa==14)
+							if(losowa==14 || losowa==16)
 							{
 								gracz.dodaj(2000,"kasa");
 								informacja_txt.text = "+2000";
