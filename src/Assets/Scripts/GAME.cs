@@ -49,7 +49,7 @@ public class GAME : MonoBehaviour {
 	public AudioClip dobrze;        //CLIP PO CZYM ROZPOZNAJEMY PRAWIDLOWE ZGADNIECIE LITORY W HALSIE
 	public AudioClip zle;			//CLIP PO CZYM ROZPOZNAJEMY BRAK LITORY W HASLE
 	public AudioClip odpowiedz;     //CLIP PO CZYM ROZPOZNAJEMY DOBRZE WPISANA HASLE
-	private string[] tmp = new string[16]; //umieszymy tu litery hasla (w samym centre)
+	private string[] plansza = new string[16]; //umieszymy tu litery hasla (w samym centre)
 	private GRACZ gracz; //ukryta (Global); zawiera klasu przypisana do gracz i zawierajaca najwazniejsze dane np. stan konta, etc...
 	private bool odgadnieto;
 	private bool klawka; //ukryta (Global); zapobiega wcisnieciu kilku znakow na raz
@@ -161,7 +161,7 @@ public class GAME : MonoBehaviour {
 
 		for(int i=0; i< 16; i++)
 		{
-			tmp[i]= string.Empty;
+			plansza[i]= string.Empty;
 		}
 		wylosowana_kategoria =Random.Range(0, liczba_kategorii);
 		kategoria_txt.text = lista_kategori[wylosowana_kategoria].nazwa;
@@ -173,7 +173,7 @@ public class GAME : MonoBehaviour {
 		pozycja_startowa = (16 - dlugosc_hasla)/2;
 		for(int i=0; i < dlugosc_hasla; i++)
 		{
-			tmp[i + pozycja_startowa] = lista_kategori[wylosowana_kategoria].elementy[wylosowany_element][i].ToString();
+			plansza[i + pozycja_startowa] = lista_kategori[wylosowana_kategoria].elementy[wylosowany_element][i].ToString();
 		}
 		for(int i =0; i < pozycja_startowa; i++)
 		{
@@ -187,7 +187,7 @@ public class GAME : MonoBehaviour {
 		}
 		for(int i=0; i<16; i++)
 		{
-			if(tmp[i]==string.Empty || tmp[i]==" ")
+			if(plansza[i]==string.Empty || plansza[i]==" ")
 			{
 				litery_hasla[i].GetComponentInChildren<Text>().text = string.Empty;
 				litery_hasla[16+i].GetComponentInChildren<Text>().text= string.Empty;
@@ -241,7 +241,7 @@ public class GAME : MonoBehaviour {
 					for(int j=0; j<16; j++)
 					{
 						//dodajemy odpowiednie watrosci za odpowiednie kategorie
-						if(tmp[j]==litera)
+						if(plansza[j]==litera)
 						{
 							var colors = button.GetComponent<Button>().colors;
 							colors.disabledColor = Color.green; 
@@ -352,7 +352,7 @@ public class GAME : MonoBehaviour {
 					for(int j=0; j<16; j++)
 					{
 						//dodajemy odpowiednie watrosci za odpowiednie kategorie
-						if(tmp[j]==litera)
+						if(plansza[j]==litera)
 						{
 							var colors = button.GetComponent<Button>().colors;
 							colors.disabledColor = Color.green; 
