@@ -98,7 +98,7 @@ public static class Sceny
 		g.informacja = g.informacja_txt.gameObject.AddComponent<Animation>();
 		g.element = new GameObject("element").AddComponent<Text>(); //haslo - na zadnym ekranie
 		g.litery_hasla = new GameObject[32];
-		for (int i = 0; i < 32; i++)
+		for (int i = 0; i < g.litery_hasla.Length; i++)
 		{
 			g.litery_hasla[i] = new GameObject("pole" + i);
 			g.litery_hasla[i].AddComponent<Text>();

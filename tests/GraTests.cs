@@ -1,4 +1,4 @@
-// One test a job of shared/GAME.md, each from INTRO through player/'s scenes, as a player types; then the branches.
+// Each test plays from INTRO through player/'s scenes, as a player types; then the branches that the game rests on.
 using System.IO;
 using System.Linq;
 using UnityEngine;
